@@ -1,0 +1,11 @@
+namespace PicturePortfolio.Silverlight.Message
+{
+    public class CloseMessage
+    {
+    }
+
+    public class CategoryAddedOrDeleted
+    {
+        
+    }
+}

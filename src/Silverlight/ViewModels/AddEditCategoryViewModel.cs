@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Concurrency;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using Caliburn.Micro;
+using PicturePortfolio.ServiceReference;
+using PicturePortfolio.Silverlight.Message;
+
+namespace PicturePortfolio.Silverlight.ViewModels
+{
+    public class AddEditCategoryViewModel : PropertyChangedBase
+    {
+        private PhotoServiceClient _service;
+        private List<Category> _existingCategories;
+        private Category _selectedCategory;        
+
+        public AddEditCategoryViewModel(PhotoServiceClient service)
+        {
+            _service = service;
+            LoadCategories();
+        }
+
+        public List<Category> ExistingCategories 
+        { 
+            get { return _existingCategories; } 
+            set 
+            { 
+                _existingCategories = value; 
+                NotifyOfPropertyChange(() =>ExistingCategories); 
+            } 
+        }
+
+        public string CategoryName { get; set; }
+
+        public string Description { get; set; }
+
+        public bool EnableDisableDeleteButton { get; private set; }
+               
+        private void LoadCategories()
+        {
+            var categoriesCompleted = Observable.FromEvent<GetCategoriesCompletedEventArgs>(_service, "GetCategoriesCompleted").ObserveOn(Scheduler.ThreadPool);
+
+            _service.GetCategoriesAsync();
+
+            categoriesCompleted.ObserveOn(Scheduler.Dispatcher).Select(result => result.EventArgs.Result).Subscribe(s => ExistingCategories = s.ToList());
+        }
+
+        public void DeleteCategory()
+        {
+            _service.DeleteCategoryAsync(_selectedCategory);
+            EnableDisableDeleteButton = false;
+            ExistingCategories.Remove(_selectedCategory);
+            _selectedCategory = null;
+            NotifyOfPropertyChange(() => ExistingCategories);
+            
+            EventAggregationProvider.EventAggregator.Publish(new CategoryAddedOrDeleted());
+        }
+
+        public void AddCategory()
+        {
+            var newCategory = new Category();
+            newCategory.CategoryName = CategoryName;
+
+            var saveCompleted = Observable.FromEvent<AsyncCompletedEventArgs>(_service, "SaveCategoryCompleted").SubscribeOn(Scheduler.ThreadPool);
+
+            _service.SaveCategoryAsync(newCategory);
+
+            saveCompleted.SubscribeOn(Scheduler.Dispatcher).Select(result => result.EventArgs).Take(1).Subscribe(s => SaveCategoryCompleted(s));
+
+            ExistingCategories.Add(newCategory);
+            NotifyOfPropertyChange(() => ExistingCategories);
+        }
+
+        private void SaveCategoryCompleted(AsyncCompletedEventArgs asyncCompletedEvent)
+        {
+            if (asyncCompletedEvent.Error == null)
+            {
+                EventAggregationProvider.EventAggregator.Publish(new CategoryAddedOrDeleted());
+            }
+            else
+            {
+                MessageBox.Show(asyncCompletedEvent.Error.Message);
+            }
+        }
+
+        public void CategorySelectionChanged(object selectedItem)
+        {
+            var selectedCategory = selectedItem as Category;
+
+            if (selectedCategory != null)
+            {
+                EnableDisableDeleteButton = true;
+                _selectedCategory = selectedCategory;
+            }
+        }       
+    }
+}

@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.Concurrency;
+using System.Linq;
+using System.IO;
+using System.Windows;
+using System.Windows.Controls;
+using Caliburn.Micro;
+using PicturePortfolio.ServiceReference;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using PicturePortfolio.Silverlight.Message;
+
+namespace PicturePortfolio.Silverlight.ViewModels
+{
+    /// <summary>
+    /// Screen for choosing JPEG files, assigning the currently selected category and sending them
+    /// to the photo service.
+    /// </summary>
+    public class UploadPhotoViewModel : Screen
+    {
+        private PhotoServiceClient _photoService;
+        string _statusMessage;
+        List<Category> _categories;
+        ObservableCollection<IndividualThumbnailViewModel> _photosToUpload;
+        bool _isBusy;
+
+        /// <summary>
+        /// The collection is created here so the view can bind to it before any file is picked.
+        /// </summary>
+        public UploadPhotoViewModel(PhotoServiceClient photoService)
+        {
+            IsBusy = false;
+            _photoService = photoService;
+            StatusMessage = string.Empty;
+            PhotosToUpload = new ObservableCollection<IndividualThumbnailViewModel>();
+        }
+
+        protected override void OnViewLoaded(object view)
+        {
+            base.OnViewLoaded(view);
+            // Categories are requested only once the view exists, so the result is bound to a
+            // loaded combo box.
+            LoadCategories();
+        }
+
+        private void LoadCategories()
+        {
+            try
+            {
+                // The event stream is created before the call is made so a fast completion is not
+                // missed.
+                var completed = Observable.FromEvent<GetCategoriesCompletedEventArgs>(_photoService, "GetCategoriesCompleted")
+                    .ObserveOn(Scheduler.ThreadPool);
+
+                _photoService.GetCategoriesAsync();
+
+                // Results are marshalled back to the dispatcher because Categories is bound to the
+                // UI.
+                var resultArgs = completed
+                                            .ObserveOn(Scheduler.Dispatcher)
+                                            .Select(result => result.EventArgs.Result);
+
+                // This subscription is never disposed and has no Take(1), so it also reacts to any
+                // later GetCategoriesCompleted raised by the shared client.
+                resultArgs.Subscribe(s => Categories = s.ToList());
+
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        #region Properties
+        public string StatusMessage
+        {
+            get
+            {
+                return _statusMessage;
+            }
+            private set
+            {
+                _statusMessage = value;
+                NotifyOfPropertyChange(() => StatusMessage);
+            }
+        }
+
+        public List<Category> Categories
+        {
+            get
+            {
+                return _categories;
+            }
+            set
+            {
+                _categories = value;
+                NotifyOfPropertyChange(() => Categories);
+            }
+        }
+
+        public ObservableCollection<IndividualThumbnailViewModel> PhotosToUpload
+        {
+            get
+            {
+                return _photosToUpload;
+            }
+            // No change notification is raised, so replacing the collection is not seen by the
+            // view; callers add and clear items instead.
+            set
+            {
+                _photosToUpload = value;               
+            }
+        }
+
+        /// <summary>
+        /// Null until a category is picked; photos added before that carry no category.
+        /// </summary>
+        public Category SelectedCategory { get; set; }
+
+        public bool IsBusy
+        {
+            get
+            {
+                return _isBusy;
+            }
+            set
+            {
+                _isBusy = value;
+                NotifyOfPropertyChange(() => IsBusy);
+            }
+        } 
+        #endregion
+
+        #region UI Events
+        /// <summary>
+        /// A selected item that is not a Category sets SelectedCategory to null.
+        /// </summary>
+        public void CategorySelectionChanged(object selectedItem)
+        {
+            SelectedCategory = selectedItem as Category;
+        }
+
+        public void BrowseButtonClicked()
+        {
+            //reset status message
+            StatusMessage = string.Empty;
+
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+
+            //set filter for jpeg and jpg only
+            openFileDialog.Filter = "jpg(*.jpg)|*.jpg|jpeg(*.jpeg)|*.jpeg";
+            openFileDialog.Multiselect = true;
+
+            if (openFileDialog.ShowDialog() == true)
+            {
+                // Each file is read fully into memory; a file over int.MaxValue bytes cannot be
+                // converted by Convert.ToInt32.
+                foreach (FileInfo f in openFileDialog.Files)
+                {
+                    //convert the stream to byte array
+                    Stream stream = f.OpenRead();
+                    byte[] imageInArray = new Byte[stream.Length];
+                    stream.Read(imageInArray, 0, Convert.ToInt32(stream.Length));
+
+                    AddToCollection(imageInArray, f.Name);                    
+                }
+            }
+        } 
+
+        /// <summary>
+        /// Add the selected photo to photo collection
+        /// </summary>
+        /// <param name="imageInArray"></param>
+        /// <param name="name"></param>
+        private void AddToCollection(byte[] imageInArray, string name)
+        {            
+            Photo photo = new Photo();
+            photo.ImageFile = imageInArray;
+            // The full image bytes double as the thumbnail, so no separate thumbnail is generated
+            // here.
+            photo.ImageThumbNail = imageInArray;
+            photo.Name = name;
+            photo.PublicComments = new List<PublicComment>();
+            // The category is captured at pick time, so changing the selection later does not
+            // affect photos already listed.
+            photo.PhotoCategory = SelectedCategory;
+            IndividualThumbnailViewModel individualThumbNail = new IndividualThumbnailViewModel(photo);
+            PhotosToUpload.Add(individualThumbNail);            
+        }
+
+        /// <summary>
+        /// Save the given photos in a single asynchronous call
+        /// </summary>
+        /// <param name="photos"></param>
+        private void SavePhotos(List<Photo> photos)
+        {
+             _photoService.SavePhotosAsync(photos, null);
+        }
+
+        /// <summary>
+        /// SavePhotoAsync only starts each save, so the list is cleared, the status set and the
+        /// refresh published before any save has finished.
+        /// </summary>
+        public void Upload()
+        {
+            IsBusy = true;
+            List<Photo> photos = new List<Photo>();
+            // The handler is attached on every call, so after n uploads each completion runs it n
+            // times.
+            _photoService.SavePhotoCompleted += new EventHandler<AsyncCompletedEventArgs>(_photoService_SavePhotoCompleted);
+
+            foreach (var p in _photosToUpload)
+            {
+                _photoService.SavePhotoAsync(p.Photo);
+            }
+           
+            //clear the upload portion
+            PhotosToUpload.Clear();
+            IsBusy = false;
+            StatusMessage = "Upload Completed";
+
+            //Notify the thumbnail to refresh
+            EventAggregationProvider.EventAggregator.Publish(new RefreshPhotoPreviewMessage(null) { Sender = this, SelectedCategory = null });
+        }
+
+        /// <summary>
+        /// Called when saving a photo has finished
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void _photoService_SavePhotoCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                string error = e.Error.Message;
+            }
+        } 
+        #endregion
+    }
+}

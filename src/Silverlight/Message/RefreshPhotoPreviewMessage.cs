@@ -29,4 +29,14 @@ namespace PicturePortfolio.Silverlight.Message
 
         public Exception Exception { get; private set; }
     }
+
+    public class ImageSelected
+    {
+        public ImageSelected(Photo selectedImage)
+        {
+            SelectedImage = selectedImage;
+        }
+
+        public Photo SelectedImage { get; private set; }
+    }
 }

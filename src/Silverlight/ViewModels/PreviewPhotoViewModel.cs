@@ -109,10 +109,10 @@ namespace PicturePortfolio.Silverlight.ViewModels
 
         private void ParsePhoto(Photo photo)
         {
-            ImageToDisplay = HelperMethods.ConvertByteArrayToBitMapImage(photo.ImageFile);
+            ImageToDisplay = HelperMethods.ConvertByteArrayToBitMapImage(photo.ImageUpload);
             // The full bytes are copied onto the original photo so later calls such as delete send
             // the loaded image.
-            _photo.ImageFile = photo.ImageFile;
+            _photo.ImageUpload = photo.ImageUpload;
         }
 
         #region IChildWindow Members

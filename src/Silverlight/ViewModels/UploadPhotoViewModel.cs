@@ -176,7 +176,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
         private void AddToCollection(byte[] imageInArray, string name)
         {            
             Photo photo = new Photo();
-            photo.ImageFile = imageInArray;
+            photo.ImageUpload = imageInArray;
             // The full image bytes double as the thumbnail, so no separate thumbnail is generated
             // here.
             photo.ImageThumbNail = imageInArray;
@@ -184,7 +184,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
             photo.PublicComments = new List<PublicComment>();
             // The category is captured at pick time, so changing the selection later does not
             // affect photos already listed.
-            photo.PhotoCategory = SelectedCategory;
+            photo.Category = SelectedCategory;
             IndividualThumbnailViewModel individualThumbNail = new IndividualThumbnailViewModel(photo);
             PhotosToUpload.Add(individualThumbNail);            
         }

@@ -21,7 +21,7 @@ namespace Caliburn.Micro
             var modelName = model.GetType().FullName;
             if (!modelName.EndsWith("ViewModel"))
                 return null;
-            var viewName = modelName.Replace(".ViewModels.", ".Views.").Substring(0, modelName.Length - "Model".Length);
+            var viewName = modelName.Substring(0, modelName.Length - "Model".Length).Replace(".ViewModels.", ".Views.");
             var viewType = model.GetType().Assembly.GetType(viewName);
             return viewType == null ? null : (DependencyObject)Activator.CreateInstance(viewType);
         }

@@ -54,7 +54,7 @@ namespace PicturePortfolio.Silverlight.Extension
                 var popupChildWindow = new PopupChildWindow();
                 popupChildWindow.Closed += this.PopupChildWindowClosed;
 
-                var childWindow = view as IChildWindow;
+                var childWindow = rootModel as IChildWindow;
                 if (childWindow != null)
                 {
                     childWindow.PopupCloseDelegate = popupChildWindow.ClosePopup;

@@ -85,7 +85,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
             var showPreview = new PreviewPhotoViewModel(_photoServiceClient, message.SelectedImage);
             if (_popupManager == null)
                 _popupManager = new PopupWindowManager();
-            _popupManager.ShowDialog(showPreview, null);
+            _popupManager.ShowDialog(new PopupContentViewModel(showPreview), null);
         }
 
         public void Handle(RefreshPhotoPreviewMessage message)

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Concurrency;
 using System.Linq;
 
@@ -137,16 +138,19 @@ namespace PicturePortfolio.Silverlight.ViewModels
         }
 
         /// <summary>
-        /// The close and refresh messages are published without waiting for the delete to finish,
-        /// so the refreshed list may still contain the photo.
+        /// The preview closes at once; the thumbnails are refreshed once the delete has finished.
         /// </summary>
         public void DeletePhoto()
         {
+            var completed = Observable.FromEvent<AsyncCompletedEventArgs>(_service, "DeletePhotoCompleted")
+                .ObserveOn(Scheduler.ThreadPool);
+
             _service.DeletePhotoAsync(_photo);
             //close the preview window
             EventAggregationProvider.EventAggregator.Publish(new CloseMessage());
             //refresh the thumbnail
-            EventAggregationProvider.EventAggregator.Publish(new RefreshPhotoPreviewMessage(_photo));
+            completed.ObserveOn(Scheduler.Dispatcher).Take(1)
+                .Subscribe(s => EventAggregationProvider.EventAggregator.Publish(new RefreshPhotoPreviewMessage(_photo) { Sender = this }));
         }
 
         public int PreviewImageHeight

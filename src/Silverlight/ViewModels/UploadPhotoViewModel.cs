@@ -199,42 +199,43 @@ namespace PicturePortfolio.Silverlight.ViewModels
         }
 
         /// <summary>
-        /// SavePhotoAsync only starts each save, so the list is cleared, the status set and the
-        /// refresh published before any save has finished.
+        /// Saves the listed photos in one call; once it has completed the list is cleared, the
+        /// status set and the thumbnails refreshed, or the failure is published.
         /// </summary>
         public void Upload()
         {
             IsBusy = true;
-            List<Photo> photos = new List<Photo>();
-            // The handler is attached on every call, so after n uploads each completion runs it n
-            // times.
-            _photoService.SavePhotoCompleted += new EventHandler<AsyncCompletedEventArgs>(_photoService_SavePhotoCompleted);
+            List<Photo> photos = PhotosToUpload.Select(p => p.Photo).ToList();
 
-            foreach (var p in _photosToUpload)
-            {
-                _photoService.SavePhotoAsync(p.Photo);
-            }
-           
-            //clear the upload portion
-            PhotosToUpload.Clear();
-            IsBusy = false;
-            StatusMessage = "Upload Completed";
+            var completed = Observable.FromEvent<AsyncCompletedEventArgs>(_photoService, "SavePhotosCompleted")
+                .ObserveOn(Scheduler.ThreadPool);
 
-            //Notify the thumbnail to refresh
-            EventAggregationProvider.EventAggregator.Publish(new RefreshPhotoPreviewMessage(null) { Sender = this, SelectedCategory = null });
+            SavePhotos(photos);
+
+            completed.ObserveOn(Scheduler.Dispatcher).Take(1)
+                .Subscribe(s => _photoService_SavePhotoCompleted(s.Sender, s.EventArgs));
         }
 
         /// <summary>
-        /// Called when saving a photo has finished
+        /// Called when saving the photos has finished
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         void _photoService_SavePhotoCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            IsBusy = false;
             if (e.Error != null)
             {
-                string error = e.Error.Message;
+                EventAggregationProvider.EventAggregator.Publish(new ErrorMessage(e.Error));
+                return;
             }
+
+            //clear the upload portion
+            PhotosToUpload.Clear();
+            StatusMessage = "Upload Completed";
+
+            //Notify the thumbnail to refresh
+            EventAggregationProvider.EventAggregator.Publish(new RefreshPhotoPreviewMessage(null) { Sender = this, SelectedCategory = null });
         } 
         #endregion
     }

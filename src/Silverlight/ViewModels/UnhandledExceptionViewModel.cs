@@ -8,7 +8,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
         private string _message;
          public UnhandledExceptionViewModel(Exception ex)
         {
-           
+            ErrorMessage = ex.Message;
         }
 
          public string ErrorMessage

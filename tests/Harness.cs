@@ -113,7 +113,8 @@ namespace PicturePortfolio.Tests
                     result.SetException(exception);
                 }
             });
-            return result.Task.GetAwaiter().GetResult();
+            Assert.True(result.Task.Wait(TimeSpan.FromSeconds(10)), "The dispatcher did not run the action");
+            return result.Task.Result;
         }
 
         protected static void OnDispatcher(Action action)

@@ -50,13 +50,16 @@ namespace PicturePortfolio.Silverlight.ViewModels
 
         public void DeleteCategory()
         {
+            var deleteCompleted = Observable.FromEvent<AsyncCompletedEventArgs>(_service, "DeleteCategoryCompleted").SubscribeOn(Scheduler.ThreadPool);
+
             _service.DeleteCategoryAsync(_selectedCategory);
+
+            deleteCompleted.SubscribeOn(Scheduler.Dispatcher).Select(result => result.EventArgs).Take(1).Subscribe(s => SaveCategoryCompleted(s));
+
             EnableDisableDeleteButton = false;
             ExistingCategories.Remove(_selectedCategory);
             _selectedCategory = null;
             NotifyOfPropertyChange(() => ExistingCategories);
-            
-            EventAggregationProvider.EventAggregator.Publish(new CategoryAddedOrDeleted());
         }
 
         public void AddCategory()

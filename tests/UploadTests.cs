@@ -63,8 +63,13 @@ namespace PicturePortfolio.Tests
             Browse("oak.jpg", "ash.JPEG");
             Assert.Equal(new[] { "oak.jpg", "ash.JPEG" }, _upload.PhotosToUpload.Select(p => p.PhotoName));
 
-            OnDispatcher(_upload.Upload);
+            var statusBeforeTheSaveCompleted = OnDispatcher(() =>
+            {
+                _upload.Upload();
+                return _upload.StatusMessage;
+            });
 
+            Assert.Equal("", statusBeforeTheSaveCompleted);
             Eventually("Upload Completed", () => _upload.StatusMessage);
             Assert.Empty(_upload.PhotosToUpload);
             Assert.False(_upload.IsBusy);

@@ -1,8 +1,5 @@
 using System.Linq;
-using System.Windows;
-using System.Windows.Controls;
 using PicturePortfolio.ServiceReference;
-using PicturePortfolio.Silverlight.Extension;
 using PicturePortfolio.Silverlight.ViewModels;
 using Xunit;
 
@@ -22,7 +19,7 @@ namespace PicturePortfolio.Tests
             _portfolio = Start();
             Eventually("Birds", () => Names(_portfolio));
             OnDispatcher(_portfolio.CreateNewCategory);
-            _categories = OnDispatcher(() => (AddEditCategoryViewModel)((FrameworkElement)((PopupChildWindow)ChildWindow.OpenWindows.Single()).PopupContent.Content).DataContext);
+            _categories = (AddEditCategoryViewModel)OnDispatcher(Popup);
             Eventually("Birds", PopupNames);
         }
 

@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using PicturePortfolio.ServiceReference;
+using PicturePortfolio.Silverlight.Extension;
 using PicturePortfolio.Silverlight.Message;
 using PicturePortfolio.Silverlight.ViewModels;
 using PicturePortfolio.Silverlight.Views;
@@ -132,6 +133,14 @@ namespace PicturePortfolio.Tests
             while (!Equals(value = OnDispatcher(actual), expected) && DateTime.Now < deadline)
                 Thread.Sleep(20);
             Assert.Equal(expected, value);
+        }
+
+        /// <summary>
+        /// The model shown in the newest popup; read on the dispatcher thread.
+        /// </summary>
+        protected static object Popup()
+        {
+            return ((FrameworkElement)((PopupChildWindow)ChildWindow.OpenWindows.Last()).PopupContent.Content).DataContext;
         }
 
         protected static string Names(object thumbnails)

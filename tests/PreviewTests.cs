@@ -2,7 +2,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using PicturePortfolio.ServiceReference;
-using PicturePortfolio.Silverlight.Extension;
 using PicturePortfolio.Silverlight.ViewModels;
 using Xunit;
 
@@ -37,7 +36,8 @@ namespace PicturePortfolio.Tests
         private PopupContentViewModel OpenPreview()
         {
             OnDispatcher(() => _thumbnails.ImageSelectionChanged(_thumbnails.ThumbNails[0]));
-            return OnDispatcher(() => (PopupContentViewModel)((FrameworkElement)((PopupChildWindow)ChildWindow.OpenWindows.Single()).PopupContent.Content).DataContext);
+            Assert.Equal(1, OpenPopups());
+            return (PopupContentViewModel)OnDispatcher(Popup);
         }
 
         [Fact]

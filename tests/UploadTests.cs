@@ -1,9 +1,7 @@
 using System.IO;
 using System.Linq;
-using System.Windows;
 using System.Windows.Controls;
 using PicturePortfolio.ServiceReference;
-using PicturePortfolio.Silverlight.Extension;
 using PicturePortfolio.Silverlight.ViewModels;
 using Xunit;
 
@@ -36,14 +34,6 @@ namespace PicturePortfolio.Tests
             OpenFileDialog.ChosenFiles = null;
             Directory.Delete(_folder, true);
             base.Dispose();
-        }
-
-        /// <summary>
-        /// The model shown in the newest popup; read on the dispatcher thread.
-        /// </summary>
-        private static object Popup()
-        {
-            return ((FrameworkElement)((PopupChildWindow)ChildWindow.OpenWindows.Last()).PopupContent.Content).DataContext;
         }
 
         private void Browse(params string[] names)

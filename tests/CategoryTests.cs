@@ -25,7 +25,7 @@ namespace PicturePortfolio.Tests
 
         private string PopupNames()
         {
-            return _categories.ExistingCategories == null ? null : string.Join(", ", _categories.ExistingCategories.Select(c => c.CategoryName));
+            return Names(_categories.ExistingCategories);
         }
 
         private void Add(string name)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -150,7 +151,11 @@ namespace PicturePortfolio.Tests
 
         protected static string Names(PortfolioContainerViewModel portfolio)
         {
-            var categories = ((CategoryListViewModel)portfolio.CategoriesView).Categories;
+            return Names(((CategoryListViewModel)portfolio.CategoriesView).Categories);
+        }
+
+        protected static string Names(List<Category> categories)
+        {
             return categories == null ? null : string.Join(", ", categories.Select(c => c.CategoryName));
         }
     }

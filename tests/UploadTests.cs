@@ -26,7 +26,7 @@ namespace PicturePortfolio.Tests
             Eventually("robin.jpg", () => Names(_portfolio.Activescreen));
             OnDispatcher(_portfolio.UploadImage);
             _upload = (UploadPhotoViewModel)OnDispatcher(Popup);
-            Eventually("Birds, Trees", () => _upload.Categories == null ? null : string.Join(", ", _upload.Categories.Select(c => c.CategoryName)));
+            Eventually("Birds, Trees", () => Names(_upload.Categories));
         }
 
         public override void Dispose()

@@ -1,7 +1,9 @@
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using Caliburn.Micro;
 using PicturePortfolio.ServiceReference;
+using PicturePortfolio.Silverlight.Extension;
 using PicturePortfolio.Silverlight.ViewModels;
 using Xunit;
 
@@ -52,6 +54,20 @@ namespace PicturePortfolio.Tests
         }
 
         [Fact]
+        public void Closing_a_popup_deactivates_its_model()
+        {
+            var model = new ViewModels.DeactivatedViewModel();
+
+            OnDispatcher(() =>
+            {
+                new PopupWindowManager().ShowDialog(model, null);
+                ChildWindow.OpenWindows.Last().Close();
+            });
+
+            Assert.True(model.Closed);
+        }
+
+        [Fact]
         public void Comments_are_shown_beside_a_smaller_image_and_hidden_again()
         {
             var preview = (PreviewPhotoViewModel)OpenPreview().PopupContent;
@@ -90,5 +106,28 @@ namespace PicturePortfolio.Tests
             var stored = Complete<GetAllPhotosCompletedEventArgs>("GetAllPhotosCompleted", () => Client.GetAllPhotosAsync()).Result;
             Assert.Equal(new[] { "oak.jpg" }, stored.Select(p => p.Name));
         }
+    }
+}
+
+namespace PicturePortfolio.Tests.ViewModels
+{
+    /// <summary>
+    /// A popup's model that records whether it was deactivated and closed.
+    /// </summary>
+    public class DeactivatedViewModel : IDeactivate
+    {
+        public bool Closed { get; private set; }
+
+        public void Deactivate(bool close)
+        {
+            Closed = close;
+        }
+    }
+}
+
+namespace PicturePortfolio.Tests.Views
+{
+    public class DeactivatedView : UserControl
+    {
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Windows;
 using System.Windows.Controls;
 using Caliburn.Micro;
 
@@ -84,10 +85,10 @@ namespace PicturePortfolio.Silverlight.Extension
             {
                 var popupWindow = sender as PopupChildWindow;
                 if ((popupWindow.PopupContent != null)
-                    && (popupWindow.PopupContent.Content is Conductor<object>.Collection.AllActive))
+                    && (((FrameworkElement)popupWindow.PopupContent.Content)?.DataContext is Conductor<object>.Collection.AllActive))
                 {
                     var collection =
-                        popupWindow.PopupContent.Content as Conductor<object>.Collection.AllActive;
+                        ((FrameworkElement)popupWindow.PopupContent.Content).DataContext as Conductor<object>.Collection.AllActive;
                     foreach (var viewModel in collection.ActiveItems)
                     {
                         IDeactivate screenToTryToDeactivate = viewModel as IDeactivate;
@@ -104,7 +105,7 @@ namespace PicturePortfolio.Silverlight.Extension
                 else if ((popupWindow.PopupContent != null)
                          && (popupWindow.PopupContent.Content != null))
                 {
-                    var viewModel = popupWindow.PopupContent.Content;
+                    var viewModel = ((FrameworkElement)popupWindow.PopupContent.Content).DataContext;
 
                     IDeactivate screenToTryToDeactivate = viewModel as IDeactivate;
 

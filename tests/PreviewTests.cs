@@ -54,6 +54,21 @@ namespace PicturePortfolio.Tests
         }
 
         [Fact]
+        public void A_later_preview_of_another_photo_leaves_the_first_previews_image_alone()
+        {
+            var popup = OpenPreview();
+            var robin = (PreviewPhotoViewModel)popup.PopupContent;
+            Eventually(true, () => robin.ImageToDisplay != null);
+            OnDispatcher(popup.ClosePreview);
+
+            OnDispatcher(() => _thumbnails.ImageSelectionChanged(_thumbnails.ThumbNails[1]));
+            var oak = (PreviewPhotoViewModel)((PopupContentViewModel)OnDispatcher(Popup)).PopupContent;
+            Eventually(true, () => oak.ImageToDisplay != null && oak.ImageToDisplay.Source.SequenceEqual(new byte[] { 1, 2, 3 }));
+
+            Assert.True(OnDispatcher(() => robin.ImageToDisplay.Source.SequenceEqual(FullImage) && _thumbnails.ThumbNails[0].Photo.ImageUpload.SequenceEqual(FullImage)));
+        }
+
+        [Fact]
         public void Closing_a_popup_deactivates_its_model()
         {
             var model = new ViewModels.DeactivatedViewModel();

@@ -99,12 +99,13 @@ namespace PicturePortfolio.Silverlight.ViewModels
 
             _service.GetPhotoAsync(photo);
 
+            // Take(1) ends the subscription after the first result, so later GetPhotoCompleted
+            // events on the shared client do not update this preview.
             var resultArgs = completed
                 .ObserveOn(Scheduler.Dispatcher)
-                .Select(result => result.EventArgs.Result);
+                .Select(result => result.EventArgs.Result)
+                .Take(1);
 
-            // The subscription is never limited or disposed, so later GetPhotoCompleted events on
-            // the shared client also update this preview.
             resultArgs.Subscribe(s => ParsePhoto(s));
         }
 

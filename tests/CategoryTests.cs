@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using PicturePortfolio.ServiceReference;
 using PicturePortfolio.Silverlight.ViewModels;
@@ -54,15 +55,22 @@ namespace PicturePortfolio.Tests
             Add("Trees");
             Eventually("Birds, Trees", () => Names(_portfolio));
 
+            var deleteButtonNotices = new List<bool>();
             var reloadedBeforeTheDeleteCompleted = OnDispatcher(() =>
             {
                 var shown = _portfolio.CategoriesView;
+                _categories.PropertyChanged += (sender, e) =>
+                {
+                    if (e.PropertyName == "EnableDisableDeleteButton")
+                        deleteButtonNotices.Add(_categories.EnableDisableDeleteButton);
+                };
                 _categories.CategorySelectionChanged(_categories.ExistingCategories[0]);
                 _categories.DeleteCategory();
                 return _portfolio.CategoriesView != shown;
             });
 
             Assert.False(reloadedBeforeTheDeleteCompleted);
+            Assert.Equal(new[] { true, false }, deleteButtonNotices);
             Assert.Equal("Trees", OnDispatcher(PopupNames));
             Eventually("Trees", () => Names(_portfolio));
             var stored = Complete<GetCategoriesCompletedEventArgs>("GetCategoriesCompleted", () => Client.GetCategoriesAsync()).Result;

@@ -16,6 +16,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
         private PhotoServiceClient _service;
         private List<Category> _existingCategories;
         private Category _selectedCategory;        
+        private bool _enableDisableDeleteButton;
 
         public AddEditCategoryViewModel(PhotoServiceClient service)
         {
@@ -37,7 +38,15 @@ namespace PicturePortfolio.Silverlight.ViewModels
 
         public string Description { get; set; }
 
-        public bool EnableDisableDeleteButton { get; private set; }
+        public bool EnableDisableDeleteButton
+        {
+            get { return _enableDisableDeleteButton; }
+            private set
+            {
+                _enableDisableDeleteButton = value;
+                NotifyOfPropertyChange(() => EnableDisableDeleteButton);
+            }
+        }
                
         private void LoadCategories()
         {

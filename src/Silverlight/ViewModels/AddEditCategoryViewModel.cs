@@ -54,7 +54,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
 
             _service.GetCategoriesAsync();
 
-            categoriesCompleted.ObserveOn(Scheduler.Dispatcher).Select(result => result.EventArgs.Result).Subscribe(s => ExistingCategories = s.ToList());
+            categoriesCompleted.ObserveOn(Scheduler.Dispatcher).Select(result => result.EventArgs.Result).Take(1).Subscribe(s => ExistingCategories = s.ToList());
         }
 
         public void DeleteCategory()

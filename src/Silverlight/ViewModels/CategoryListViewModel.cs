@@ -25,7 +25,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
             
             _photoService.GetCategoriesAsync();
             
-            categoriesCompleted.ObserveOn(Scheduler.Dispatcher).Select(result => result.EventArgs.Result).Subscribe(s => Categories = s.ToList());
+            categoriesCompleted.ObserveOn(Scheduler.Dispatcher).Select(result => result.EventArgs.Result).Take(1).Subscribe(s => Categories = s.ToList());
         }
 
 

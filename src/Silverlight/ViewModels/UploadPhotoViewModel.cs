@@ -61,9 +61,9 @@ namespace PicturePortfolio.Silverlight.ViewModels
                                             .ObserveOn(Scheduler.Dispatcher)
                                             .Select(result => result.EventArgs.Result);
 
-                // This subscription is never disposed and has no Take(1), so it also reacts to any
-                // later GetCategoriesCompleted raised by the shared client.
-                resultArgs.Subscribe(s => Categories = s.ToList());
+                // Take(1) ends the subscription after the first result, so later
+                // GetCategoriesCompleted events raised by the shared client are not taken.
+                resultArgs.Take(1).Subscribe(s => Categories = s.ToList());
 
             }
             catch (Exception)

@@ -14,7 +14,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
     public class AddEditCategoryViewModel : PropertyChangedBase
     {
         private PhotoServiceClient _service;
-        private List<Category> _existingCategories;
+        private List<Category> _existingCategories = new List<Category>();
         private Category _selectedCategory;        
         private bool _enableDisableDeleteButton;
 
@@ -95,6 +95,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
             else
             {
                 MessageBox.Show(asyncCompletedEvent.Error.Message);
+                LoadCategories();
             }
         }
 

@@ -162,6 +162,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
                     Stream stream = f.OpenRead();
                     byte[] imageInArray = new Byte[stream.Length];
                     stream.Read(imageInArray, 0, Convert.ToInt32(stream.Length));
+                    stream.Close();
 
                     AddToCollection(imageInArray, f.Name);                    
                 }

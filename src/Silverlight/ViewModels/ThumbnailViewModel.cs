@@ -96,11 +96,11 @@ namespace PicturePortfolio.Silverlight.ViewModels
 
             _service.GetPhotosByCategoryAsync(category);
 
-            // Unlike GetAllThumbnails there is no Take(1), so this subscription stays alive for
-            // later results of the same call.
+            // As in GetAllThumbnails, Take(1) ends the subscription after the first result.
             var resultArgs = completed
                                     .ObserveOn(Scheduler.Dispatcher)                                    
-                                    .Select(result => result.EventArgs.Result);
+                                    .Select(result => result.EventArgs.Result)
+                                    .Take(1);
 
             resultArgs.Subscribe(s => ParseThumbnails(s.ToList()));
         }

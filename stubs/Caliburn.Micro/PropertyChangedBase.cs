@@ -59,14 +59,6 @@ namespace Caliburn.Micro
     /// </summary>
     public class Conductor<T>
     {
-        /// <summary>
-        /// The conductor that the model is, null where it is none.
-        /// </summary>
-        public static Conductor<T> GetConductor(object model)
-        {
-            return model as Conductor<T>;
-        }
-
         public class Collection
         {
             public class AllActive : Conductor<T>

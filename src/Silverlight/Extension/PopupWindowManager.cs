@@ -41,8 +41,6 @@ namespace PicturePortfolio.Silverlight.Extension
 
             ViewModelBinder.Bind(rootModel, view, null);
 
-            Conductor<object>.GetConductor(rootModel);
-
             if (rootModel is IActivate)
             {
                 ((IActivate)rootModel).Activate();
@@ -50,8 +48,6 @@ namespace PicturePortfolio.Silverlight.Extension
 
             if (view != null)
             {
-                var rootView = ViewLocator.LocateForModel(rootModel, view, context);
-
                 var popupChildWindow = new PopupChildWindow();
                 popupChildWindow.Closed += this.PopupChildWindowClosed;
 

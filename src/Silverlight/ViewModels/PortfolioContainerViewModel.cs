@@ -20,7 +20,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
         private object _activeScreen;
         private object _previewImage;
         private PopupWindowManager _popupManager = null;
-        private bool _isPreivewOn;
+        private bool _isPreviewOn;
 
         public PortfolioContainerViewModel()
         {
@@ -51,7 +51,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
 
         public object PreviewImage { get { return _previewImage; } private set { _previewImage = value; NotifyOfPropertyChange(() => PreviewImage); } }
 
-        public bool PreivewOn { get { return _isPreivewOn; } set { _isPreivewOn = value; NotifyOfPropertyChange(() => PreivewOn); } }
+        public bool PreviewOn { get { return _isPreviewOn; } set { _isPreviewOn = value; NotifyOfPropertyChange(() => PreviewOn); } }
 
         /// <summary>
         /// Invoke to perform the IMAGE UPLOADING function inside the silverlight application
@@ -76,8 +76,8 @@ namespace PicturePortfolio.Silverlight.ViewModels
             if (_popupManager == null)
                 _popupManager = new PopupWindowManager();
 
-            var addEditCategoryViewModell = new AddEditCategoryViewModel(_photoServiceClient);
-            _popupManager.ShowDialog(addEditCategoryViewModell, null);
+            var addEditCategoryViewModel = new AddEditCategoryViewModel(_photoServiceClient);
+            _popupManager.ShowDialog(addEditCategoryViewModel, null);
         }
 
         public void Handle(ImageSelected message)

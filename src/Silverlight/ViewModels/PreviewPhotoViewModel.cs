@@ -22,7 +22,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
         PhotoServiceClient _service;
         Photo _photo;
         Visibility _isShowAdminFunctionality;
-        BitmapImage _imageToDispaly;
+        BitmapImage _imageToDisplay;
         CloseDelegate _closeDelegate;
         bool _isCommentVisible = false;
 
@@ -79,11 +79,11 @@ namespace PicturePortfolio.Silverlight.ViewModels
         {
             get
             {
-                return _imageToDispaly;
+                return _imageToDisplay;
             }
             set
             {
-                _imageToDispaly = value;
+                _imageToDisplay = value;
                 NotifyOfPropertyChange(() => ImageToDisplay);
             }
         }

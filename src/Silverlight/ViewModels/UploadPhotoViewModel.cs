@@ -214,7 +214,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
             SavePhotos(photos);
 
             completed.ObserveOn(Scheduler.Dispatcher).Take(1)
-                .Subscribe(s => _photoService_SavePhotoCompleted(s.Sender, s.EventArgs));
+                .Subscribe(s => _photoService_SavePhotosCompleted(s.Sender, s.EventArgs));
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void _photoService_SavePhotoCompleted(object sender, AsyncCompletedEventArgs e)
+        void _photoService_SavePhotosCompleted(object sender, AsyncCompletedEventArgs e)
         {
             IsBusy = false;
             if (e.Error != null)

@@ -112,14 +112,11 @@ namespace PicturePortfolio.Silverlight.ViewModels
         /// <param name="photos"></param>
         private void ParseThumbnails(List<Photo> photos)
         {
-            IndividualThumbnailViewModel individualThumbnailViewModel;
-
             // Items are appended, so calling this twice on one collection duplicates the
             // thumbnails.
             foreach (Photo p in photos)
             {
-                individualThumbnailViewModel = new IndividualThumbnailViewModel(p);                
-                _thumbnails.Add(individualThumbnailViewModel);
+                _thumbnails.Add(new IndividualThumbnailViewModel(p));
             }
 
             NotifyOfPropertyChange(() => ThumbNails);
@@ -134,8 +131,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
             {
                 if (selectedThumbnailViewModel.Photo != null)
                 {
-                    ImageSelected imageSelected = new ImageSelected(selectedThumbnailViewModel.Photo);
-                    EventAggregationProvider.EventAggregator.Publish(imageSelected);
+                    EventAggregationProvider.EventAggregator.Publish(new ImageSelected(selectedThumbnailViewModel.Photo));
                 }
             }            
         }

@@ -186,8 +186,7 @@ namespace PicturePortfolio.Silverlight.ViewModels
             // The category is captured at pick time, so changing the selection later does not
             // affect photos already listed.
             photo.Category = SelectedCategory;
-            IndividualThumbnailViewModel individualThumbNail = new IndividualThumbnailViewModel(photo);
-            PhotosToUpload.Add(individualThumbNail);            
+            PhotosToUpload.Add(new IndividualThumbnailViewModel(photo));
         }
 
         /// <summary>

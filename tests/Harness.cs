@@ -77,7 +77,7 @@ namespace PicturePortfolio.Tests
         protected ApplicationTest()
         {
             typeof(EventAggregationProvider).GetField("_eventAggregator", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            OnDispatcher(() => { ChildWindow.OpenWindows.Clear(); return 0; });
+            OnDispatcher(() => ChildWindow.OpenWindows.Clear());
             Console.SetOut(TextWriter.Synchronized(_output));
         }
 
